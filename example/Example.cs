@@ -13,7 +13,7 @@ public static class Example
         {
             InstanceFinder.ServerManager.Clients.Add(new object());
         }
-        var board = new Board();
+        var board = new Board { IsServerStarted = true };
         Serialize(board, "_tilePrefab", new Tile());
         Serialize(board, "Roatation", rotation);
         board.Awake();
@@ -34,7 +34,7 @@ public static class Example
         component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(component, value);
     }
 
-    static void Send(object component, string message)
+    public static void Send(object component, string message)
     {
         component.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(component, null);
     }

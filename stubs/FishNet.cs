@@ -7,6 +7,8 @@ namespace FishNet.Object
 {
     public class NetworkBehaviour : MonoBehaviour
     {
+        public bool IsServerStarted;
+
         public virtual void Awake()
         {
         }

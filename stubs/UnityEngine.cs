@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, only what the project calls; a component is its own game object.
+// A plain stand-in for the Unity engine; a component is its own game object.
 using System;
 
 namespace UnityEngine

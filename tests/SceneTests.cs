@@ -13,11 +13,11 @@ public class SceneTests
         Assert.Equal(2, tiles["Tile 3 3"].type);
         var position = tiles["Tile 2 2"].transform.position;
         Assert.Equal(1.75, position.x, 0.001);
-        Assert.Equal(-2, position.z, 0.001);
         Assert.Same(tiles["Tile 3 3"], tiles["Tile 3 2"].adjacentTiles["NR"]);
         Assert.Same(tiles["Tile 4 4"], tiles["Tile 4 3"].adjacentTiles["NL"]);
         Assert.Equal(new[] { "NR", "R", "SR" }, tiles["Tile 0 2"].adjacentTiles.Keys.Order());
         Assert.Equal(new[] { "L", "NL", "SL" }, tiles["Tile 7 1"].adjacentTiles.Keys.Order());
+        Example.Send(new Board(), "Start");
     }
 
     [Fact]

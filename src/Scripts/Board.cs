@@ -13,6 +13,7 @@ public class Board : NetworkBehaviour
     void Start()
     {
         Debug.Log("GEN 1");
+        if (!IsServerStarted) return;
         GenerateBoard();
     }
 

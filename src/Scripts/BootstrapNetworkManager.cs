@@ -1,7 +1,6 @@
 using UnityEngine;
 using FishNet;
-using FishNet.Object;
-public class BootstrapNetworkManager : NetworkBehaviour
+public class BootstrapNetworkManager
 {
     public static void SpawnObj(GameObject obj)
     {

@@ -1,7 +1,6 @@
-using UnityEngine;
 using FishNet;
 
-public class MainMenuManager : MonoBehaviour
+public class MainMenuManager
 {
     public static int GetLobbyCount()
     {
