@@ -45,9 +45,8 @@ public class Board : NetworkBehaviour
 
     private void GenerateTile(Vector3 thisVec)
     {
-        Tile _spawnedTile = GameObject.Instantiate(_tilePrefab, thisVec, Quaternion.identity);
+        _spawnedTile = GameObject.Instantiate(_tilePrefab, thisVec, Quaternion.identity);
         BootstrapNetworkManager.SpawnObj(_spawnedTile.gameObject);
-        this._spawnedTile = _spawnedTile;
         ClientStoreTile(_spawnedTile);
     }
 
