@@ -11,8 +11,7 @@ public class SceneTests
         var tiles = InstanceFinder.ServerManager.Spawned.Cast<Tile>().ToDictionary(tile => tile.name);
         Assert.Equal(64, tiles.Count);
         Assert.Equal(2, tiles["Tile 3 3"].type);
-        var position = tiles["Tile 2 2"].transform.position;
-        Assert.Equal(1.75, position.x, 0.001);
+        Assert.Equal(1.75, tiles["Tile 2 2"].transform.position.x, 0.001);
         Assert.Same(tiles["Tile 3 3"], tiles["Tile 3 2"].adjacentTiles["NR"]);
         Assert.Same(tiles["Tile 4 4"], tiles["Tile 4 3"].adjacentTiles["NL"]);
         Assert.Equal(new[] { "NR", "R", "SR" }, tiles["Tile 0 2"].adjacentTiles.Keys.Order());
