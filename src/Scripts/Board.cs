@@ -63,11 +63,11 @@ public class Board : NetworkBehaviour
         Vector3 origin = this.transform.position + input;
         Vector3 thisVec = input;
 
-        List<Tile> rt = new List<Tile>();
+        List<Tile> previousRow = new List<Tile>();
         for (int z = 0; z < 8; z++)
         {
             float offset = 0.875f; // 7/8
-            List<Tile> td = new List<Tile>();
+            List<Tile> row = new List<Tile>();
             for (int x = 0; x < 8; x++) // offset is offset to the right or upper right depending on the parity of the row
             {
                 float fl_x = ((z % 2) / 2f) + x;
@@ -76,29 +76,29 @@ public class Board : NetworkBehaviour
                 _spawnedTile.transform.RotateAround(origin, Vector3.up, Roatation);
                 _spawnedTile.name = $"Tile {x} {z}";
                 
-                td.Add(_spawnedTile);
+                row.Add(_spawnedTile);
 
                 if (z - 1 >= 0)// Checks if it will have an upper tile
                 {
                     int parity = (z % 2) - 1; // Checks the odd row's col below
                     if (parity == 0 || x > 0)// sets upper left if its an even row alr else if it is an odd row and the col below is not the far left
                     {
-                        _spawnedTile.SetAdjacency("SL", rt[parity + x], true);
+                        _spawnedTile.SetAdjacency("SL", previousRow[parity + x], true);
                     }
                     if (parity == -1 || x < 7)// sets upper right if it is an odd row else if it is an even and the col below is not the far right
                     {
-                        _spawnedTile.SetAdjacency("SR", rt[parity + 1 + x], true);
+                        _spawnedTile.SetAdjacency("SR", previousRow[parity + 1 + x], true);
                     }
                 }
                 if (x - 1 >= 0)
                 {
-                    _spawnedTile.SetAdjacency("L", td[x - 1], true);
+                    _spawnedTile.SetAdjacency("L", row[x - 1], true);
                 }
 
                 _spawnedTile.SetType(CheckType(z, x));
             }
-            rt.Clear();
-            rt.AddRange(td);
+            previousRow.Clear();
+            previousRow.AddRange(row);
             
         }
     }
