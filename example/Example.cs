@@ -20,7 +20,7 @@ public static class Example
         Send(board, "Start");
         var cams = new[] { new GameObject(), new GameObject() };
         var cameraSwitch = new CameraSwitch();
-        for (int i = 0; i < 2; i++)
+        for (int i = 0; i < cams.Length; i++)
         {
             cams[i].SetActive(false);
             Serialize(cameraSwitch, $"cam{i + 1}", cams[i]);
